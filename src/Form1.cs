@@ -2186,6 +2186,8 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 		{
 			String title = "";
 			String media = "";
+			// Save writes Media after Title, so the Media branch also stores it in this node's entry.
+			Submenu submenu = new Submenu();
 
 			// Runs until the reader sits on a </Submenu> end tag.
 			while(xtr.MoveToContent() != XmlNodeType.EndElement ||
@@ -2195,6 +2197,7 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 				if(xtr.MoveToContent() == XmlNodeType.Element &&
 					xtr.Name == "Media") {
 					media = xtr.ReadElementString();
+					submenu.Media = media;
 				} else if(xtr.MoveToContent() == XmlNodeType.Element &&
 					xtr.Name == "Title") {
 
@@ -2212,7 +2215,8 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 					node.ImageIndex = 0;
 					node.SelectedImageIndex = 0;
 
-					index = submenuList.Add(new Submenu(title, media));
+					submenu = new Submenu(title, media);
+					index = submenuList.Add(submenu);
 		
 					node.Tag = "submenuList[" + index + "]";
 
@@ -2237,6 +2241,8 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 					xtr.Read();
 
 					PopSubmenu(xtr, subchildchild, selNode);
+					// Steps past the nested </Submenu>, so this loop goes on to its own end tag.
+					xtr.Read();
 				} else {
 					xtr.Read();
 				}
