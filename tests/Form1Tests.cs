@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
-using MXML;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
