@@ -1758,8 +1758,9 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 			xtr.XmlResolver = null;
 
 			// Each call consumes an element or at least one node. An error is shown and the loop
-			// carries on with the next call.
-			while(!xtr.EOF)
+			// carries on with the next call, unless the reader itself failed: it then fails on
+			// every call.
+			while(!xtr.EOF && xtr.ReadState != ReadState.Error)
 			{
 				try{
 					GetParameters(xtr);

@@ -421,6 +421,31 @@ namespace MXML.Tests
 		}
 
 		[Fact]
+		public void ImportOfACutFileAlertsOnceAndKeepsWhatCameBefore()
+		{
+			File.WriteAllText(path, "<Config><Main><DiscTitle>Cut</DiscTitle><LoadSkin>s</LoadSkin><Dis");
+			bool done = false;
+			// A loop that goes on over the failed reader would hold the run for ever.
+			System.Threading.Thread watch = new System.Threading.Thread(delegate() {
+				System.Threading.Thread.Sleep(10000);
+				if (!done)
+					Environment.Exit(1);
+			});
+			watch.IsBackground = true;
+			watch.Start();
+			string shown = null;
+			OnDialog(delegate(Form box) {
+				shown = (string)Get(box, "msgbox_text");
+				box.Close();
+			});
+			Import(form, path);
+			done = true;
+			Assert.Contains("XmlException", shown);
+			Assert.Equal("Cut", ((TextBox)Get(form, "tbMainDiscTitle")).Text);
+			Assert.Equal("Root Menu", Tree().SelectedNode.Text);
+		}
+
+		[Fact]
 		public void AboutOpensAndOkCloses()
 		{
 			string label = null;
