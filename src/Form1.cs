@@ -1572,9 +1572,7 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 
 			// use indenting for readability
 			xtw.Formatting = Formatting.Indented;
-			DateTime flushTime = DateTime.Now;;
-			
-			flushTime = DateTime.Now;
+			DateTime flushTime = DateTime.Now;
 
 			//start document
 			xtw.WriteStartDocument();
@@ -2259,7 +2257,7 @@ Need MXM Help? Try the MXM forums at http://forums.xbox-scene.com/";
 
 			tbMainDiscTitle.Clear();
 			tbMainDiscSubtitle.Clear();
-			tbMainLoadSkin.Clear();;
+			tbMainLoadSkin.Clear();
 			mainClass.DiscTitle="";
 			mainClass.DiscSubTitle="";
 			mainClass.LoadSkin="";
