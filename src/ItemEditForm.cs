@@ -22,7 +22,7 @@ namespace MXML
 		private System.Windows.Forms.Label lblEditItemMedia;
 		private System.Windows.Forms.TextBox tbEditItemExe;
 		private System.Windows.Forms.Label lblEditItemExe;
-		private System.Windows.Forms.Button btnEditItemAdd;
+		private System.Windows.Forms.Button btnEditItemApply;
 		private System.Windows.Forms.TextBox tbEditItemDesc;
 		private System.Windows.Forms.Label lblEditItemDesc;
 		private System.Windows.Forms.TextBox tbEditItemTitle;
@@ -102,7 +102,7 @@ namespace MXML
 			this.tbEditItemTitle = new System.Windows.Forms.TextBox();
 			this.lblEditItemTitle = new System.Windows.Forms.Label();
 			this.btnEditItemClear = new System.Windows.Forms.Button();
-			this.btnEditItemAdd = new System.Windows.Forms.Button();
+			this.btnEditItemApply = new System.Windows.Forms.Button();
 			this.btnEditItemCancel = new System.Windows.Forms.Button();
 			this.groupEditItem.SuspendLayout();
 			this.SuspendLayout();
@@ -252,13 +252,13 @@ namespace MXML
 			this.btnEditItemClear.Text = "Clear Fields";
 			this.btnEditItemClear.Click += new System.EventHandler(this.btnEditItemClear_Click);
 			// 
-			// btnEditItemAdd
+			// btnEditItemApply
 			// 
-			this.btnEditItemAdd.Location = new System.Drawing.Point(370, 297);
-			this.btnEditItemAdd.Name = "btnEditItemAdd";
-			this.btnEditItemAdd.TabIndex = 16;
-			this.btnEditItemAdd.Text = "Apply Edit";
-			this.btnEditItemAdd.Click += new System.EventHandler(this.btnEditItemAdd_Click);
+			this.btnEditItemApply.Location = new System.Drawing.Point(370, 297);
+			this.btnEditItemApply.Name = "btnEditItemApply";
+			this.btnEditItemApply.TabIndex = 16;
+			this.btnEditItemApply.Text = "Apply Edit";
+			this.btnEditItemApply.Click += new System.EventHandler(this.btnEditItemApply_Click);
 			// 
 			// btnEditItemCancel
 			// 
@@ -276,7 +276,7 @@ namespace MXML
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.btnEditItemCancel,
 																		  this.groupEditItem,
-																		  this.btnEditItemAdd});
+																		  this.btnEditItemApply});
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "ItemEditForm";
 			this.ShowInTaskbar = false;
@@ -310,7 +310,7 @@ namespace MXML
 		/// <summary>
 		/// modifies item to the edit values, adjusts node text and hands back to form1
 		/// </summary>
-		private void btnEditItemAdd_Click(object sender, System.EventArgs e)
+		private void btnEditItemApply_Click(object sender, System.EventArgs e)
 		{
 			// The Item is changed in place, so the entry in itemList already holds the new values
 			// before CaptureReturn is called.

@@ -293,7 +293,7 @@ namespace MXML.Tests
 				filled = ((TextBox)Get(edit, "tbEditItemExe")).Text;
 				SetText(edit, "tbEditItemTitle", "Pong");
 				SetText(edit, "tbEditItemExe", "pong.xbe");
-				Click(edit, "btnEditItemAdd_Click");
+				Click(edit, "btnEditItemApply_Click");
 			});
 			Click(form, "btnMenuEdit_Click");
 			Assert.Equal("Pac.Exe", filled);
@@ -322,7 +322,7 @@ namespace MXML.Tests
 			Assert.Equal("games.wmv", ((Submenu)((ArrayList)Get(form, "submenuList"))[0]).Media);
 			Assert.Equal("Pac.Media", ((Item)((ArrayList)Get(form, "itemList"))[0]).Media);
 
-			string[] applies = {"btnEditSubApply_Click", "btnEditItemAdd_Click"};
+			string[] applies = {"btnEditSubApply_Click", "btnEditItemApply_Click"};
 			for (int i = 0; i < 2; i++) {
 				Tree().SelectedNode = nodes[i];
 				OnDialog(delegate(Form edit) {
